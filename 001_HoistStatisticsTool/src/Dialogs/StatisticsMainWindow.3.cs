@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace HoistStatisticsTool.Dialogs
+{
+	public partial class StatisticsMainWindow : Form
+	{
+	}
+}
