@@ -333,7 +333,7 @@ namespace HoistStatisticsTool.Communication
         }
 
         /// <summary>
-        /// Returns 1 for an ACK/NAK reply, 0 for any other valid reply, 2 for a bad or truncated
+        /// Returns 1 for an ACK reply, 0 for any other valid reply, 2 for a bad or truncated
         /// frame and 0xFF on a timeout or exception. Callers treat only 1 as success.
         /// </summary>
         private byte GetAck()
@@ -344,7 +344,7 @@ namespace HoistStatisticsTool.Communication
 
                 if (l_CommunicationBytes != null)
                 {
-                    if (l_CommunicationBytes[0] == (byte)MessageType.TYPE_ACK_NAK)
+                    if (l_CommunicationBytes[0] == (byte)MessageType.TYPE_ACK)
                     {
                         return 1;
                     }
@@ -518,7 +518,7 @@ namespace HoistStatisticsTool.Communication
 
                 if ((null != communicationBytes) &&
                     (10 == communicationBytes.Length) &&
-                    ((byte)MessageType.TYPE_LOG == communicationBytes[0]))
+                    ((byte)MessageType.TYPE_EVENTLOG == communicationBytes[0]))
                 {
                     int timestamp = 0;
 

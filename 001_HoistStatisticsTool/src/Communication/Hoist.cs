@@ -220,7 +220,7 @@ namespace HoistStatisticsTool.Communication
                     case LogTypeEnum.OverTemperature:
                         eventType = (UsageEventTypeEnum)(
                             (entry.ByteValue == 0)
-                            ? UsageEventTypeEnum.OverTemperature
+                            ? UsageEventTypeEnum.LiftOverTemperature
                             : UsageEventTypeEnum.OverTemperatureCharge);
                         usageEvent = new UsageEvent(eventType, entry.TimeStamp);
                         usageEvent.Value = (double)entry.WordValue / 10; // Temperature
@@ -231,7 +231,7 @@ namespace HoistStatisticsTool.Communication
                     case LogTypeEnum.Overload:
                         eventType = (UsageEventTypeEnum)(
                             (entry.ByteValue == 0)
-                            ? UsageEventTypeEnum.OverLoad
+                            ? UsageEventTypeEnum.LiftOverLoad
                             : UsageEventTypeEnum.ChargeOverload);
 
                         usageEvent = new UsageEvent(eventType, entry.TimeStamp);

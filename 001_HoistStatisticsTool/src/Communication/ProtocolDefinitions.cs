@@ -49,5 +49,17 @@ namespace HoistStatisticsTool.Communication {
         TYPE_REQUEST = 0x0B,
         TYPE_MAX = 0x0C
     };
+    /// <summary>
+    /// Bytes that frame a message on the link; both are escaped inside a frame.
+    /// </summary>
+    public static class MessageFramingConstants
+    {
+        public const byte EscapeByte = 0x7D;
+        public const byte MessageFrameBoundaryByte = 0x7E;
+    };
+    public enum MessageSequenceNumber : byte
+    {
+        SEQ_NO_NOT_USED = 0x00
+    };
 
 }

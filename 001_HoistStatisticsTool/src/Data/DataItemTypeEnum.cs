@@ -41,5 +41,8 @@ namespace HoistStatisticsTool.Data {
         SERVICE_PT_OVERHEAT_COUNT,
         SERVICE_BATTERY_LOW_COUNT,
         SERVICE_BATTERY_CRITICALLY_LOW_COUNT,
+        PT_LEFT,
+        PT_RIGHT,
+        PT_STOP,
     };
 }

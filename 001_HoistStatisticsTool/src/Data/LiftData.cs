@@ -8,6 +8,7 @@ using System.Collections;
 using System.Globalization;
 using HoistStatisticsTool.Communication;
 using HoistStatisticsTool.Resources;
+using FileOperations;
 
 namespace HoistStatisticsTool.Data
 {

@@ -40,9 +40,9 @@ namespace HoistStatisticsTool.Data
                         case DataItemTypeEnum.PT_LEFT:
                         case DataItemTypeEnum.PT_RIGHT:
                         case DataItemTypeEnum.PT_STOP:
-                        case DataItemTypeEnum.PT_MOVE_DISTANCE:
-                        case DataItemTypeEnum.PT_OVERHEAT:
-                        case DataItemTypeEnum.PT_OVERLOAD:
+                        case DataItemTypeEnum.PT_DISTANCE:
+                        case DataItemTypeEnum.PT_OVERHEAT_COUNT:
+                        case DataItemTypeEnum.PT_OVERLOAD_COUNT:
                             useConnected = false;
                             break;
                         default:

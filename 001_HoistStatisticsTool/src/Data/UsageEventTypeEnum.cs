@@ -35,7 +35,9 @@ namespace HoistStatisticsTool.Data {
         Max,
         UnexpectedPowerOff,
         BeltSwitch_1,
-        BeltSwitch_2
+        BeltSwitch_2,
+        OverTemperatureCharge,
+        ChargeOverload
     };
 
 }
