@@ -146,9 +146,9 @@ namespace HoistStatisticsTool.Dialogs
 
                         // Step numbers 2, 6 and 10 are the enum value plus one, matching the
                         // numbering built in addStepsToList.
-                        updateItemTextInList(((int)(DialogState.Lower_Lift) - 1), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
-                        updateItemTextInList(((int)(DialogState.Lower_First_Weight) - 1), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
-                        updateItemTextInList(((int)(DialogState.Lower_Second_Weight) - 1), String.Format("{0}. {1} - Done", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
+                        updateItemTextInList(((int)(DialogState.Lower_Lift)), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
+                        updateItemTextInList(((int)(DialogState.Lower_First_Weight)), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
+                        updateItemTextInList(((int)(DialogState.Lower_Second_Weight)), String.Format("{0}. {1} - Done", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
                         newState = DialogState.Confirm_Changes;
                     }
                 }
@@ -162,8 +162,8 @@ namespace HoistStatisticsTool.Dialogs
                         // again against the resumed first weight.
                         CalibData.ResetCalibrationStepSecondWeight();
 
-                        updateItemTextInList(((int)(DialogState.Lower_Lift) - 1), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
-                        updateItemTextInList(((int)(DialogState.Lower_First_Weight) - 1), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
+                        updateItemTextInList(((int)(DialogState.Lower_Lift)), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
+                        updateItemTextInList(((int)(DialogState.Lower_First_Weight)), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
                         newState = DialogState.Add_Second_Weigth;
                     }
                 }
@@ -175,7 +175,7 @@ namespace HoistStatisticsTool.Dialogs
                         // resumed Lower Lift step.
                         CalibData.ResetCalibrationStepFirstWeight();
                         CalibData.ResetCalibrationStepSecondWeight();
-                        updateItemTextInList(((int)(DialogState.Lower_Lift) - 1), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
+                        updateItemTextInList(((int)(DialogState.Lower_Lift)), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
                         newState = DialogState.Add_First_Weight;
                     }
                 }
@@ -392,7 +392,7 @@ namespace HoistStatisticsTool.Dialogs
             {
                 case DialogState.Lower_Lift:
                     CalibData.CSLowerLift.Time = GetSecondsFromEpoch();
-                    updateItemTextInList(( int) (DialogState.Lower_Lift) - 1, String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
+                    updateItemTextInList((int)(DialogState.Lower_Lift), String.Format("{0}. {1} - Done", 2, StateToDisplayString(DialogState.Lower_Lift)));
                     break;
                 case DialogState.Add_First_Weight:
                     FirstWeightKg = (uint)dataCalibrationWeight.Value;
@@ -406,7 +406,7 @@ namespace HoistStatisticsTool.Dialogs
                     CalibData.CSFirstWeight.Time = GetSecondsFromEpoch();
                     CalibData.CSFirstWeight.Weight = FirstWeightKg;
                     CalibData.CSFirstWeight.Current = FirstWeightCurrent;
-                    updateItemTextInList( ((int)(DialogState.Lower_First_Weight) -1), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
+                    updateItemTextInList( ((int)(DialogState.Lower_First_Weight)), String.Format("{0}. {1} - Done", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
                     break;
                 case DialogState.Add_Second_Weigth:
                     SecondWeightKg = (uint)dataCalibrationWeight.Value;
@@ -421,7 +421,7 @@ namespace HoistStatisticsTool.Dialogs
                     CalibData.CSSecondWeight.Time = GetSecondsFromEpoch();
                     CalibData.CSSecondWeight.Weight = SecondWeightKg;
                     CalibData.CSSecondWeight.Current = SecondWeightCurrent;
-                    updateItemTextInList(((int)(DialogState.Lower_Second_Weight) - 1), String.Format("{0}. {1} - Done", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
+                    updateItemTextInList(((int)(DialogState.Lower_Second_Weight)), String.Format("{0}. {1} - Done", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
                     break;
                 case DialogState.Confirm_Changes:
 
@@ -437,9 +437,9 @@ namespace HoistStatisticsTool.Dialogs
                     // Clearing the saved records after writing stops the next opening from
                     // resuming into Confirm_Changes with this run's data.
                     CalibData.ResetAllCalibrationData();
-                    updateItemTextInList(((int)(DialogState.Lower_Lift) - 1), String.Format("{0}. {1}", 2, StateToDisplayString(DialogState.Lower_Lift)));
-                    updateItemTextInList(((int)(DialogState.Lower_First_Weight) - 1), String.Format("{0}. {1}", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
-                    updateItemTextInList(((int)(DialogState.Lower_Second_Weight) - 1), String.Format("{0}. {1}", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
+                    updateItemTextInList(((int)(DialogState.Lower_Lift)), String.Format("{0}. {1}", 2, StateToDisplayString(DialogState.Lower_Lift)));
+                    updateItemTextInList(((int)(DialogState.Lower_First_Weight)), String.Format("{0}. {1}", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
+                    updateItemTextInList(((int)(DialogState.Lower_Second_Weight)), String.Format("{0}. {1}", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
                     break;
             }
 
@@ -472,9 +472,9 @@ namespace HoistStatisticsTool.Dialogs
             // The reset must come before updateToStep, or the resume check would skip past the
             // steps being restarted.
             CalibData.ResetAllCalibrationData();
-            updateItemTextInList(((int)(DialogState.Lower_Lift) - 1), String.Format("{0}. {1}", 2, StateToDisplayString(DialogState.Lower_Lift)));
-            updateItemTextInList(((int)(DialogState.Lower_First_Weight) - 1), String.Format("{0}. {1}", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
-            updateItemTextInList(((int)(DialogState.Lower_Second_Weight) - 1), String.Format("{0}. {1}", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
+            updateItemTextInList(((int)(DialogState.Lower_Lift)), String.Format("{0}. {1}", 2, StateToDisplayString(DialogState.Lower_Lift)));
+            updateItemTextInList(((int)(DialogState.Lower_First_Weight)), String.Format("{0}. {1}", 6, StateToDisplayString(DialogState.Lower_First_Weight)));
+            updateItemTextInList(((int)(DialogState.Lower_Second_Weight)), String.Format("{0}. {1}", 10, StateToDisplayString(DialogState.Lower_Second_Weight)));
             updateToStep(DialogState.Lower_Lift);
         }
 

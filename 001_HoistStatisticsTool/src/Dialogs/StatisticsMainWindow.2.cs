@@ -463,8 +463,8 @@ namespace HoistStatisticsTool.Dialogs {
             // Only the date part of the picker is written, so any time of day is dropped.
             hasError &= hoist.SetDateValue(ConfigMessage.PRODUCTION_DATE_TYPE, entryProductionDate.Value.Date);
             hasError &= hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, entrySerialNumber.Text);
-            hasError &= hoist.SetIntegerValue(ConfigMessage.UL_HAS_PT_TYPE, (uint)(selectedProd.HasPT ? 1 : 0));
-            hasError &= hoist.SetIntegerValue(ConfigMessage.UL_HAS_IRC_TYPE, (uint)(selectedProd.HasIRC ? 1 : 0));
+            hasError &= hoist.SetIntegerValue(ConfigMessage.HAS_PT_TYPE, (uint)(selectedProd.HasPT ? 1 : 0));
+            hasError &= hoist.SetIntegerValue(ConfigMessage.HAS_IN_RAIL_CHARGING_TYPE, (uint)(selectedProd.HasIRC ? 1 : 0));
             // Over-current and SWL-current limits are always written as 160, whatever product is
             // selected.
             hasError &= hoist.SetIntegerValue(ConfigMessage.OVER_CURRENT_TYPE, 160);

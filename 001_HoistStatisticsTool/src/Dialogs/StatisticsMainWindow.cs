@@ -830,6 +830,9 @@ namespace HoistStatisticsTool.Dialogs
             EnableServiceButton(btnSetClock);
             EnableServiceButton(buttonSetProductionData);
             EnableEndOfLifeAlarmButton();
+            tabButtonsLayout.Controls.Add(buttonProduction);
+            tabContentTabControl.TabPages.Add(tabProduction);
+            setupProductData();
         } // EnableServiceFunctions
 
 
