@@ -2,32 +2,17 @@
 // HoistSimulator.exe <tty> <state file>: opens the tty (one end of a socat pty pair) and answers the
 // framed protocol of HoistStatisticsTool.Communication.ComPort from a state held in memory, loaded
 // from the state file (which it never rewrites). It prints one line for every message it receives.
-// It does not reference the tool: the few wire codes it needs are copied below.
+// It does not reference the tool; it compiles the tool's wire codes (ConfigMessage.cs, ProtocolDefinitions.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
+using HoistStatisticsTool.Communication;
 
 namespace HoistSimulator
 {
-    internal enum MessageType : byte
-    {
-        TYPE_POLL = 0x00,
-        TYPE_POLL_RESP = 0x01,
-        TYPE_ACK = 0x02,
-        TYPE_NAK = 0x03,
-        TYPE_BUTTON_PRESSED = 0x04,
-        TYPE_BUTTON_RELEASED = 0x05,
-        TYPE_DUMMY1 = 0x06,
-        TYPE_DUMMY2 = 0x07,
-        TYPE_EVENTLOG = 0x08,
-        TYPE_GOTO_POS = 0x09,
-        TYPE_DATA = 0x0A,
-        TYPE_REQUEST = 0x0B
-    }
-
     internal enum ButtonMessage : byte
     {
         BUTTON_NONE = 0,
@@ -39,114 +24,6 @@ namespace HoistSimulator
         BUTTON_LEFT,
         BUTTON_RIGHT,
         BUTTON_USB
-    }
-
-    internal enum LogType : byte
-    {
-        None = 0,
-        LiftUp = 1,
-        LiftDown = 2,
-        PTLeft = 3,
-        PTRight = 4,
-        Overload = 5,
-        OverTemperature = 6,
-        BatteryLow = 7,
-        BatteryCriticallyLow = 8,
-        EndPosition = 9,
-        PowerOn = 10,
-        PowerOff = 11,
-        ChargingOn = 12,
-        ChargingOff = 13,
-        Service = 14,
-        ServiceSignature = 15,
-        EmergencyButton = 16,
-        Other = 17,
-        EmergencyTest = 18,
-        Max = 19,
-        UnexpectedPowerOff = 20,
-        BeltSwitch_1 = 21,
-        BeltSwitch_2 = 22
-    }
-
-    internal enum ConfigMessage : byte
-    {
-        DATE_TYPE = 0x01,
-        SERVICE_DATE_TYPE = 0x03,
-        LIFT_COUNT_TYPE = 0x04,
-        LONG_LIFT_COUNT_TYPE = 0x05,
-        HEAVY_LIFT_COUNT_TYPE = 0x06,
-        OVERLOAD_COUNT_TYPE = 0x07,
-        OVER_CURRENT_COUNT_TYPE = 0x08,
-        OVERHEAT_COUNT_TYPE = 0x09,
-        PT_OVER_CURRENT_COUNT_TYPE = 0x0A,
-        PT_OVERHEAT_COUNT_TYPE = 0x0B,
-        LIFT_TOTAL_TIME_TYPE = 0x0C,
-        TOTAL_PT_RUN_DISTANCE = 0x0D,
-        CHARGING_TYPE = 0x10,
-        LED_PATTERN_TYPE = 0x11,
-        GET_MOTOR_TEMP_TYPE = 0x12,
-        GET_BRIDGE_TEMP_TYPE = 0x13,
-        GET_AVERAGE_CURRENT_TYPE = 0x14,
-        GET_MAX_CURRENT_TYPE = 0x15,
-        GET_SENSORS_TYPE = 0x16,
-        GET_BATTERY_VOLTAGE_TYPE = 0x17,
-        HOIST_TYPE = 0x20,
-        BATTERY_FULL_VALUE_TYPE = 0x21,
-        BATTERY_NORMAL_VALUE_TYPE = 0x22,
-        BATTERY_LOW_VALUE_TYPE = 0x23,
-        BATTERY_CRITICALLY_LOW_VALUE_TYPE = 0x24,
-        LOAD_40KG_CURRENT_TYPE = 0x25,
-        LOAD_120KG_CURRENT_TYPE = 0x26,
-        LOAD_SWL_CURRENT_TYPE = 0x27,
-        OVER_CURRENT_TYPE = 0x28,
-        OVER_TEMP_TYPE = 0x29,
-        HAS_PT_TYPE = 0x2A,
-        HAS_IN_RAIL_CHARGING_TYPE = 0x2B,
-        WEIGHT_CALIBRATION_TYPE = 0x2C,
-        PROTOCOL_VERSION_TYPE = 0x30,
-        POSITION_COUNTER_TYPE = 0x45,
-        RUNNING_STATE_TYPE = 0x46,
-        BATTERY_LOW_COUNT_TYPE = 0x47,
-        BATTERY_CRITICALLY_LOW_COUNT_TYPE = 0x48,
-        LOG_GET_LOG_COUNT_TYPE = 0x50,
-        LOG_CLEAR_TYPE = 0x51,
-        LOG_GET_NEWEST_TYPE = 0x52,
-        LOG_GET_NEXT_OLDER_TYPE = 0x53,
-        LOG_ADD_LOG_ENTRY_TYPE = 0x56,
-        SERVICE_RESET_TYPE = 0x57,
-        FIRMWARE_VERSION_TYPE = 0x60,
-        FIRMWARE_VERSION_PART2_TYPE = 0x61,
-        FIRMWARE_VERSION_PART3_TYPE = 0x62,
-        FIRMWARE_VERSION_PART4_TYPE = 0x63,
-        PRODUCTION_DATE_TYPE = 0x64,
-        SWL_TYPE = 0x65,
-        CALIBRATION_DATE_TYPE = 0x66,
-        MODEL_STRING_TYPE = 0x67,
-        MODEL_STRING_PART2_TYPE = 0x68,
-        MODEL_STRING_PART3_TYPE = 0x69,
-        MODEL_STRING_PART4_TYPE = 0x6A,
-        SERIAL_STRING_TYPE = 0x6B,
-        SERIAL_STRING_PART2_TYPE = 0x6C,
-        SERIAL_STRING_PART3_TYPE = 0x6D,
-        SERIAL_STRING_PART4_TYPE = 0x6E,
-        ARTICLE_NUMBER_TYPE = 0x6F,
-        ARTICLE_NUMBER_PART2_TYPE = 0x70,
-        ARTICLE_NUMBER_PART3_TYPE = 0x71,
-        ARTICLE_NUMBER_PART4_TYPE = 0x72,
-        FACTORY_RESET = 0x7E,
-        RES_LIFT_COUNT_TYPE = 0x84,
-        RES_LONG_LIFT_COUNT_TYPE = 0x85,
-        RES_HEAVY_LIFT_COUNT_TYPE = 0x86,
-        RES_OVERLOAD_COUNT_TYPE = 0x87,
-        RES_OVER_CURRENT_COUNT_TYPE = 0x88,
-        RES_OVERHEAT_COUNT_TYPE = 0x89,
-        RES_PT_OVER_CURRENT_COUNT_TYPE = 0x8A,
-        RES_PT_OVERHEAT_COUNT_TYPE = 0x8B,
-        RES_TOTAL_LIFT_UP_SECONDS = 0x8C,
-        RES_TOTAL_PT_RUN_DISTANCE = 0x8D,
-        RES_BATTERY_LOW_COUNT_TYPE = 0xC7,
-        RES_BATTERY_CRITICALLY_LOW_COUNT_TYPE = 0xC8,
-        DISABLE_END_OF_LIFE_ALARM_TYPE = 0xC9
     }
 
     internal class Simulator
@@ -275,7 +152,7 @@ namespace HoistSimulator
             // <yyyy-MM-dd HH:mm:ss> <LogType name> <byte value> <word value>
             // <yyyy-MM-dd HH:mm:ss> ServiceSignature <7 characters>
             string[] words = text.Split(new[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
-            LogType type;
+            LogTypeEnum type;
 
             if (words.Length < 3)
             {
@@ -285,14 +162,14 @@ namespace HoistSimulator
             DateTime time = ParseDate(words[0] + " " + words[1]);
             string values = (words.Length > 3) ? words[3].Trim() : "";
 
-            if (!Enum.TryParse(words[2], false, out type) || !Enum.IsDefined(typeof(LogType), type) || char.IsDigit(words[2][0]))
+            if (!Enum.TryParse(words[2], false, out type) || !Enum.IsDefined(typeof(LogTypeEnum), type) || char.IsDigit(words[2][0]))
             {
                 throw new FormatException("unknown log type " + words[2]);
             }
 
             byte[] entry = new byte[8];
 
-            if (type == LogType.ServiceSignature)
+            if (type == LogTypeEnum.ServiceSignature)
             {
                 // The 7 characters take the places of the time (0-3) and of the values (5-7).
                 byte[] signature = new byte[7];
@@ -605,10 +482,10 @@ namespace HoistSimulator
             answer[1] = item;
             Array.Copy(entry, 0, answer, 2, 8);
 
-            LogType type = (LogType)entry[4];
+            LogTypeEnum type = (LogTypeEnum)entry[4];
             answerText = string.Format("EVENTLOG #{0} ", this.cursor + 1);
 
-            if (type == LogType.ServiceSignature)
+            if (type == LogTypeEnum.ServiceSignature)
             {
                 byte[] signature = { entry[0], entry[1], entry[2], entry[3], entry[5], entry[6], entry[7] };
                 answerText += "ServiceSignature '" + encoding.GetString(signature).TrimEnd('\0') + "'";
@@ -619,7 +496,7 @@ namespace HoistSimulator
                 answerText += string.Format(
                     "{0} {1} {2} {3}",
                     epoch.AddSeconds(seconds).ToString(DateFormat, CultureInfo.InvariantCulture),
-                    Enum.IsDefined(typeof(LogType), type) ? type.ToString() : entry[4].ToString(CultureInfo.InvariantCulture),
+                    Enum.IsDefined(typeof(LogTypeEnum), type) ? type.ToString() : entry[4].ToString(CultureInfo.InvariantCulture),
                     entry[5],
                     entry[6] + (entry[7] << 8));
             }
