@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Text;
 using FileOperations;
 using HoistStatisticsTool.Data;
@@ -9,21 +8,19 @@ using Xunit;
 public class LiftDataFileTests
 {
     [Fact]
-    public void FileReadsBackTheSameValuesAndEvents()
+    public void FileReadsBackTheSameAndIsWrittenAgainTheSame()
     {
         LiftData data = TestData.Sample(DateTime.Now);
         string path = Path.GetTempFileName();
+        string again = Path.GetTempFileName();
         data.WriteToCSV(path);
 
         LiftData read = LiftData.ReadCSV(path);
+        read.WriteToCSV(again);
 
-        Assert.NotNull(read);
-        foreach (DataItemTypeEnum type in Enum.GetValues(typeof(DataItemTypeEnum)).Cast<DataItemTypeEnum>().Where(data.HasValue))
-        {
-            Assert.Equal(data.GetValue(type), read.GetValue(type));
-        }
         Assert.Equal(data.UsageEvents, read.UsageEvents);
-        Assert.Equal("SERVICE", read.UsageEvents.Last().Note);
+        Assert.Equal(data.GetValue(DataItemTypeEnum.TOTAL_LIFT_TIME), read.GetValue(DataItemTypeEnum.TOTAL_LIFT_TIME));
+        Assert.Equal(File.ReadAllText(path), File.ReadAllText(again));
     }
 
     [Fact]

@@ -27,6 +27,7 @@ static class TestData
             UsageEvent lift = new UsageEvent(UsageEventTypeEnum.LiftUp, now.AddDays(-day).AddHours(-1));
             lift.Duration = 5 + day % 10;
             lift.Value = 40 + (day % 4) * 40;
+            lift.isCountedOnLiftStatistics = day % 10 != 0;
             data.UsageEvents.Add(lift);
         }
         UsageEvent overload = new UsageEvent(UsageEventTypeEnum.LiftOverLoad, now.AddDays(-3));

@@ -43,7 +43,7 @@ public class WindowTests
             Assert.Equal(now.Date.AddDays(265).ToString("d"), Field<Label>(window, "dataServiceDue").Text);
             Assert.Equal("3", Field<Label>(window, "dataOveriewErrorsLastService").Text);
             Assert.Equal("2", Field<Label>(window, "dataOverviewLiftsPerDay").Text);
-            Assert.Equal("4", Field<Label>(window, "dataStatisticsLifts").Text);
+            Assert.Equal("3", Field<Label>(window, "dataStatisticsLifts").Text);
             Assert.Equal(1, ((System.Collections.IList)Field<DataGridView>(window, "gridErrors").DataSource).Count);
         }
     }

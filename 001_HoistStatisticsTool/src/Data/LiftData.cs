@@ -277,7 +277,7 @@ namespace HoistStatisticsTool.Data
                         case UsageEventTypeEnum.LiftUp:
                             if (!evt.isCountedOnLiftStatistics)
                             {
-                                additional = "(low weight)";
+                                additional = "\t(low weight)";
                             }
                             break;
                         case UsageEventTypeEnum.LiftDown:
