@@ -49,6 +49,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 float slot = (float)Width / points.Count;
                 float plotHeight = Height - top - labelHeight - Font.Height - 4;
                 double max = Math.Max(1, points.Max(p => p.YValue));
+                float labelEnd = 0;
                 for (int i = 0; i < points.Count; i++)
                 {
                     float height = (float)(points[i].YValue / max * plotHeight);
@@ -62,9 +63,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         g.DrawString(points[i].Label, Font, brush, 0, 0);
                         g.ResetTransform();
                     }
-                    else
+                    else if (x >= labelEnd)
                     {
+                        // a label that would overlap the one before it is left out
                         g.DrawString(points[i].Label, Font, brush, x, baseLine + 2);
+                        labelEnd = x + g.MeasureString(points[i].Label, Font).Width;
                     }
                 }
             }

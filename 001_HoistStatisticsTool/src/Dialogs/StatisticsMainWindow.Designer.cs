@@ -2264,11 +2264,13 @@ namespace HoistStatisticsTool.Dialogs
 			this.Controls.Add(this.layoutRows);
 			this.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(112)))), ((int)(((byte)(111)))), ((int)(((byte)(111)))));
+			this.KeyPreview = true;
 			this.MinimumSize = new System.Drawing.Size(900, 600);
 			this.Name = "StatisticsMainWindow";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Hoist Statistics Tool";
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.applicationHelpRequested);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.applicationKeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.gridErrors)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.usageEventBindingSource)).EndInit();
 			this.layoutRows.ResumeLayout(false);

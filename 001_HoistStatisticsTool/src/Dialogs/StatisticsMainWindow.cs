@@ -314,7 +314,7 @@ namespace HoistStatisticsTool.Dialogs
                 link = control.Text;
             } //if
 
-            Process.Start(link);
+            openLink(link);
         } // END weblinkClick
 
         
@@ -361,7 +361,7 @@ namespace HoistStatisticsTool.Dialogs
         /// </summary>
         private void applicationHelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Process.Start(Properties.Settings.Default.HelpURL);
+            openLink(Properties.Settings.Default.HelpURL);
             hlpevent.Handled = true;
         } // applicationHelpRequested
 
@@ -673,7 +673,22 @@ namespace HoistStatisticsTool.Dialogs
         private Image getImageFromControl(Control control)
         {
             Bitmap bitmap = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(bitmap, new Rectangle(new Point(0, 0), bitmap.Size));
+            if (isMono)
+            {
+                // Mono's DrawToBitmap leaves the child controls out and its new bitmaps have no
+                // resolution: take the control from the screen once it is drawn, at the screen's
+                // resolution
+                Application.DoEvents();
+                bitmap.SetResolution(96F, 96F);
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, bitmap.Size);
+                }
+            }
+            else
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(new Point(0, 0), bitmap.Size));
+            }
             return bitmap;
         } // getImageFromControl
 
