@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,7 +9,6 @@ namespace HoistStatisticsTool.Dialogs
     /// </summary>
     public class CalendarDateName : Form
     {
-        private IContainer components;
         private DateTimePicker entryDate;
         private TextBox entryName;
         private Label labelName;
@@ -31,15 +29,6 @@ namespace HoistStatisticsTool.Dialogs
         {
             date = entryDate.Value.ToShortDateString();
             name = entryName.Text;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

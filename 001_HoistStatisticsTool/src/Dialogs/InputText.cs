@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,7 +10,6 @@ namespace HoistStatisticsTool.Dialogs
     /// </summary>
     public class InputText : Form
     {
-        private IContainer components;
         private TableLayoutPanel toplevelLayout;
         private Label labelCheckOffCode;
         private Label labelEndControlVersion;
@@ -51,15 +49,6 @@ namespace HoistStatisticsTool.Dialogs
             manufacturingOrders = entryManufacturingOrder.Text;
             loadControl = entryLoadControl.Text;
             moreRemarks = entryMoreRemarks.Text;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ namespace HoistStatisticsTool.Dialogs
     /// </summary>
     public class Remarks : Form
     {
-        private IContainer components;
         private TableLayoutPanel toplevelLayout;
         private CheckBox checkNotReleased;
         private CheckBox checkEngineSoundHigh;
@@ -47,15 +45,6 @@ namespace HoistStatisticsTool.Dialogs
             }
             textBoxOther1 = entryOther1.Text;
             textBoxOther2 = entryOther2.Text;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
