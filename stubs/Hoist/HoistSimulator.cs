@@ -28,8 +28,6 @@ namespace HoistSimulator
 
     internal class Simulator
     {
-        private const byte BoundaryByte = 0x7E;
-        private const byte EscapeByte = 0x7D;
         private const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
         private static readonly Encoding encoding = Encoding.GetEncoding(1252);
@@ -269,9 +267,9 @@ namespace HoistSimulator
 
         private static void AddEscaped(List<byte> frame, byte value)
         {
-            if (value == BoundaryByte || value == EscapeByte)
+            if (value == MessageFramingConstants.MessageFrameBoundaryByte || value == MessageFramingConstants.EscapeByte)
             {
-                frame.Add(EscapeByte);
+                frame.Add(MessageFramingConstants.EscapeByte);
                 frame.Add((byte)(value ^ 0x20));
             }
             else
@@ -285,7 +283,7 @@ namespace HoistSimulator
             List<byte> frame = new List<byte>();
             ushort checksum = CalculateChecksum(payload, 0, payload.Length);
 
-            frame.Add(BoundaryByte);
+            frame.Add(MessageFramingConstants.MessageFrameBoundaryByte);
             AddEscaped(frame, 0); // sequence number, not used
             AddEscaped(frame, (byte)payload.Length);
 
@@ -296,7 +294,7 @@ namespace HoistSimulator
 
             AddEscaped(frame, (byte)(checksum & 0xFF));
             AddEscaped(frame, (byte)(checksum >> 8));
-            frame.Add(BoundaryByte);
+            frame.Add(MessageFramingConstants.MessageFrameBoundaryByte);
             return frame.ToArray();
         }
 
@@ -341,7 +339,7 @@ namespace HoistSimulator
                     throw new EndOfStreamException("end of input");
                 }
 
-                if (value != BoundaryByte)
+                if (value != MessageFramingConstants.MessageFrameBoundaryByte)
                 {
                     raw.Add((byte)value);
                 }
@@ -373,7 +371,7 @@ namespace HoistSimulator
                     unescaped.Add((byte)(value ^ 0x20));
                     escape = false;
                 }
-                else if (value == EscapeByte)
+                else if (value == MessageFramingConstants.EscapeByte)
                 {
                     escape = true;
                 }
