@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using HoistStatisticsTool.Communication;
 using HoistStatisticsTool.Data;
 using HoistStatisticsTool.Dialogs;
 using HoistStatisticsTool.Resources;
@@ -76,5 +77,31 @@ public class WindowTests
                 Field<ComboBox>(window, "entryTypeSelection").Items.Cast<ProductionData>().Select(p => p.Name));
             Assert.True(Field<Button>(window, "btnResetService").TabStop);
         }
+    }
+
+    static string CalibrationStepAfterConnect(params string[] state)
+    {
+        using (new SimulatedHoist(state))
+        {
+            Hoist hoist = new Hoist();
+            using (CalibrationDialog dialog = new CalibrationDialog(hoist, new CalibrationData()))
+            {
+                Label step = Field<Label>(dialog, "labelCurrentStep");
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (step.Text == "Connect To Lift" && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                }
+                hoist.Disconnect();
+                return step.Text;
+            }
+        }
+    }
+
+    [Fact]
+    public void CalibrationLeavesConnectForLowerLiftOnlyWithTheSwlInRange()
+    {
+        Assert.Equal("Lower Lift", CalibrationStepAfterConnect("SWL_TYPE 250"));
+        Assert.Equal("SWL Missing", CalibrationStepAfterConnect("MODEL_STRING_TYPE Ceiling Hoist 200"));
     }
 }

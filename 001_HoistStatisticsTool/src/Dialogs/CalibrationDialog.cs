@@ -67,6 +67,8 @@ namespace HoistStatisticsTool.Dialogs
             CalibData = calibData;
             // The labels must exist before updateToStep indexes them in updateStepList.
             addStepsToList();
+            // The connect worker reports back through BeginInvoke, which needs the window handle.
+            CreateHandle();
             updateToStep(DialogState.Connect_To_Lift);
             periodicTimer.Enabled = true;
         }
