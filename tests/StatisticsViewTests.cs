@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using HoistStatisticsTool.Data;
 using HoistStatisticsTool.Resources;
@@ -63,27 +64,31 @@ public class StatisticsViewTests
             Lift(Now.Date.AddHours(8), 5, 40),
             Lift(Now.Date.AddDays(-1).AddHours(8), 5, 40),
             Lift(Now.Date.AddDays(-1).AddHours(9), 5, 40, false),
+            Lift(Now.Date.AddDays(-2), 5, 40),
             Lift(Now.AddDays(-10), 5, 40),
         };
 
         LiftStatisticsViewEvents.ChartData chart = LiftStatisticsViewEvents.GetChartData(events, Now, 7);
 
         Assert.Equal(UserInterfaceResources.LiftsPerDay, chart.Title);
-        Assert.Equal(new double[] { 0, 0, 0, 0, 0, 1, 1 }, chart.Data);
+        Assert.Equal(new double[] { 0, 0, 0, 0, 1, 1, 1 }, chart.Data);
         Assert.Equal(Now.ToString("ddd", System.Globalization.CultureInfo.CurrentUICulture), chart.Labels.Last());
     }
 
     [Fact]
     public void LongerPeriodsAreChartedByWeekAndByMonth()
     {
-        UsageEvent[] events = { Lift(new DateTime(2024, 1, 15), 5, 40) };
+        // Now is a Sunday; the start of the week before the one that holds it, for the UI culture.
+        DateTime weekStart = Now.Date.AddDays(-7 - (7 - (int)CultureInfo.CurrentUICulture.DateTimeFormat.FirstDayOfWeek) % 7);
+        UsageEvent[] events = { Lift(new DateTime(2024, 1, 15), 5, 40), Lift(weekStart, 5, 40) };
 
         LiftStatisticsViewEvents.ChartData weeks = LiftStatisticsViewEvents.GetChartData(events, Now, 90);
         LiftStatisticsViewEvents.ChartData months = LiftStatisticsViewEvents.GetChartData(events, Now, 365);
 
         Assert.Equal(UserInterfaceResources.LiftsPerWeek, weeks.Title);
         Assert.Equal(13, weeks.Data.Count());
-        Assert.Equal(1, weeks.Data.Sum());
+        Assert.Equal(2, weeks.Data.Sum());
+        Assert.Equal(1, weeks.Data.ElementAt(11));
         Assert.Equal(UserInterfaceResources.LiftsPerMonth, months.Title);
         Assert.Equal(12, months.Labels.Count());
         Assert.Equal(1, months.Data.ElementAt(9));

@@ -214,10 +214,9 @@ namespace HoistStatisticsTool.Data
 				}
 				else
 				{
-					// The +1 shifts day and week buckets by one, so events on or after firstPoint
-					// fall in bucket 1 or above, and the current bucket 0 only takes events up to
-					// one period after firstPoint.
-					pointNumber = (int)((firstPoint - evnt.Date).TotalDays / period + 1);
+					// The number of periods the event lies before firstPoint, rounded up, so bucket 0
+					// takes events from firstPoint up to one period after it.
+					pointNumber = (int)Math.Ceiling((firstPoint - evnt.Date).TotalDays / period);
 				}
 				// Events outside the charted range, including ones after the first point, are
 				// dropped.
