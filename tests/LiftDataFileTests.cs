@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using FileOperations;
 using HoistStatisticsTool.Data;
@@ -21,6 +24,22 @@ public class LiftDataFileTests
         Assert.Equal(data.UsageEvents, read.UsageEvents);
         Assert.Equal(data.GetValue(DataItemTypeEnum.TOTAL_LIFT_TIME), read.GetValue(DataItemTypeEnum.TOTAL_LIFT_TIME));
         Assert.Equal(File.ReadAllText(path), File.ReadAllText(again));
+    }
+
+    [Fact]
+    public void DataFileReadsBackAndHoldsNothingElse()
+    {
+        LiftData data = TestData.Sample(DateTime.Now);
+        string path = Path.GetTempFileName();
+        data.WriteToDataFile(path);
+
+        Assert.Equal(data.UsageEvents, LiftData.ReadFromDataFile(path).UsageEvents);
+
+        using (Stream file = File.Create(path))
+        {
+            new BinaryFormatter().Serialize(file, new ArrayList());
+        }
+        Assert.Throws<SerializationException>(() => LiftData.ReadFromDataFile(path));
     }
 
     [Fact]

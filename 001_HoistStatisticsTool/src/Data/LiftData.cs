@@ -185,7 +185,39 @@ namespace HoistStatisticsTool.Data
             using (Stream decodingStream = new FileStream(path, FileMode.Open))
             {
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new DataFileBinder();
                 return (LiftData)formatter.Deserialize(decodingStream);
+            }
+        }
+
+        /// <summary>
+        /// Lets a data file create only what LiftData holds: the data classes of this namespace,
+        /// primitives, strings, dates and the generic collections of them. Any other type fails.
+        /// </summary>
+        sealed class DataFileBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsDataFileType(type))
+                {
+                    throw new SerializationException("Type not allowed in a data file: " + typeName);
+                }
+                return type;
+            }
+
+            static bool IsDataFileType(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsDataFileType(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    return type.Namespace == "System.Collections.Generic" && Array.TrueForAll(type.GetGenericArguments(), IsDataFileType);
+                }
+                return type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) ||
+                    (type.Assembly == typeof(LiftData).Assembly && type.Namespace == typeof(LiftData).Namespace);
             }
         }
 
@@ -354,7 +386,7 @@ namespace HoistStatisticsTool.Data
                     while (!String.IsNullOrWhiteSpace(line))
                     {
                         // parse all fields
-                        string[] fields = GetLineParts(line, TextFileSeperator, 4);
+                        string[] fields = GetLineParts(line, TextFileSeperator, 5);
                         UsageEventTypeEnum type = (UsageEventTypeEnum)Enum.Parse(typeof(UsageEventTypeEnum), fields[0]);
                         DateTime eventDate = DateTime.Parse(fields[1], CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                         double duration = double.Parse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture);
