@@ -103,7 +103,7 @@ public class HoistTests
     }
 
     [Fact]
-    public void WriteIsAcknowledgedAndReadsBack()
+    public void WriteIsAcknowledgedAndReadsBackAndARefusedWriteFails()
     {
         using (new SimulatedHoist("SWL_TYPE 200"))
         {
@@ -114,6 +114,8 @@ public class HoistTests
             Assert.True(hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, "SN-77"));
             Assert.Equal(150, ((LiftDataItemDouble)hoist.GetDataItem(ConfigMessage.SWL_TYPE)).Value);
             Assert.Equal("SN-77", ((LiftDataItemString)hoist.GetDataItem(ConfigMessage.SERIAL_STRING_TYPE)).Value);
+            // the hoist answers NAK to a clock that is no date
+            Assert.False(hoist.SetIntegerValue(ConfigMessage.DATE_TYPE, 0));
             hoist.Disconnect();
         }
     }

@@ -154,7 +154,7 @@ namespace HoistStatisticsTool.Communication
         /// <summary>
         /// Parses an unescaped frame whose opening boundary byte has already been stripped, so the
         /// first byte seen is the sequence number. Returns null when the frame is too short or the
-        /// checksum does not match.
+        /// checksum does not match, and for an empty payload.
         /// </summary>
         public static byte[] GetMessagePayLoad(IEnumerable<byte> messageBytes)
         {
@@ -191,7 +191,7 @@ namespace HoistStatisticsTool.Communication
                         else
                         {
                             // With zero length the payload state is skipped, and the buffer stays
-                            // null.
+                            // null, so the frame is refused below.
                             ++state;
                         }
 
@@ -245,7 +245,7 @@ namespace HoistStatisticsTool.Communication
 
             // Success requires both checksum bytes and nothing after them. A trailing byte sets
             // StateFinished and the frame is rejected.
-            if (((IndexSubEnd + 2) == state) &&
+            if (((IndexSubEnd + 2) == state) && (null != buffer) &&
                 (ComPort.CalculateChecksum(buffer) == messageChecksum))
             {
                 return buffer;

@@ -45,7 +45,7 @@ namespace HoistStatisticsTool.Data
 
                     ProductionData pd;
 
-                    if (hoist.StartsWith("HoistType") && 
+                    if (hoist != null && hoist.StartsWith("HoistType") && 
                         hoist.Length > "HoistType".Length &&
                         UInt32.TryParse(hoist.Substring("HoistType".Length), out type) &&
                         UInt32.TryParse(swlString, out swl))
