@@ -46,6 +46,10 @@ public class WindowTests
             Assert.Equal("2", Field<Label>(window, "dataOverviewLiftsPerDay").Text);
             Assert.Equal("3", Field<Label>(window, "dataStatisticsLifts").Text);
             Assert.Equal(1, ((System.Collections.IList)Field<DataGridView>(window, "gridErrors").DataSource).Count);
+
+            // a firmware text without a version counts as too old for the end-of-life alarm
+            data.SetValue(DataItemTypeEnum.FIRMWARE_VERSION, new LiftDataItemString("unknown"));
+            Call(window, "updateGui", data);
         }
     }
 

@@ -2943,6 +2943,11 @@ namespace HoistStatisticsTool.Dialogs
 		private double formatVersionNumberToDouble(string firmware)
 		{
 			int decimalPointIndex = firmware.IndexOf(".");
+			// A firmware text without a version (formatFirmwareVersion gives "") counts as too old.
+			if (decimalPointIndex < 0)
+			{
+				return 0;
+			}
 			string majorVersion = firmware.Substring(0, decimalPointIndex) + ".";
 			string minorVersion = firmware.Substring(decimalPointIndex + 1).Replace(".", "");
 			return double.Parse(majorVersion + minorVersion, System.Globalization.CultureInfo.InvariantCulture);
