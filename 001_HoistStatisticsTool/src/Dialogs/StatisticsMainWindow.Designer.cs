@@ -2753,6 +2753,7 @@ namespace HoistStatisticsTool.Dialogs
 			object missingValue = System.Reflection.Missing.Value;
 			object isVisible = true;
 			
+			try
 			{
 				string exe = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 				object source = exe + @"\Release to Market för taklyftar_mall.dotx";
@@ -2830,6 +2831,8 @@ namespace HoistStatisticsTool.Dialogs
 				catch (Exception ex)
 				{
 					System.Console.WriteLine("The process failed: {0}", ex.ToString());
+					MessageBox.Show(this, ex.Message, "Report folder not created", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 
 				//saves document by productname then serialnumber.
@@ -2873,8 +2876,10 @@ namespace HoistStatisticsTool.Dialogs
 				}
 				
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+			}
+			finally
+			{
 				wordApp.Quit(ref missingValue, ref missingValue, ref missingValue);
-				
 			}
 		}
 		
