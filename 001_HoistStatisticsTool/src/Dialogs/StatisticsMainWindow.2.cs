@@ -132,6 +132,8 @@ namespace HoistStatisticsTool.Dialogs {
                   LoadData();
                 }
               }
+            } catch (Exception error) {
+              MessageBox.Show(this, error.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             } finally {
               Cursor = Cursors.Default;
               if (hoist.IsConnected) {
@@ -245,8 +247,8 @@ namespace HoistStatisticsTool.Dialogs {
                 byte disableEndOfLifeState = 0;
 
                 // The stored flag is flipped: 0 becomes 1 and anything else becomes 0. The local
-                // data copy is updated before the hoist write, so if the write fails the display
-                // still shows the new value until the reread below.
+                // data copy is updated before the hoist write and put back if the write fails.
+                var oldEndOfLifeState = data.GetValue(DataItemTypeEnum.DISABLE_END_OF_LIFE_ALARM);
                 if (Convert.ToByte(data.GetValue(DataItemTypeEnum.DISABLE_END_OF_LIFE_ALARM).ValueString) == 0) {
                   disableEndOfLifeState = 1;
                   data.SetValue(DataItemTypeEnum.DISABLE_END_OF_LIFE_ALARM, new LiftDataItemUInt32(1));
@@ -256,6 +258,7 @@ namespace HoistStatisticsTool.Dialogs {
                 }
 
                 if (!hoist.DisableEndOfLifeAlarm(ConfigMessage.DISABLE_END_OF_LIFE_ALARM_TYPE, disableEndOfLifeState)) {
+                    data.SetValue(DataItemTypeEnum.DISABLE_END_OF_LIFE_ALARM, oldEndOfLifeState);
                     var errorMessage = UserInterfaceResources.Communication_FailedGeneralText
                                   + Environment.NewLine + Environment.NewLine
                                   + UserInterfaceResources.Communication_DisableEndOfLifeAlarm;
