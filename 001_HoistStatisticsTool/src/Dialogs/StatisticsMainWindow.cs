@@ -430,6 +430,7 @@ namespace HoistStatisticsTool.Dialogs
                         setLoadingState(false); //Hides progress bar, etc.
                     } //finally
                 } //if
+                dlgOpenFile.Dispose();
             } //if
         } //btnLoadFromFile_Click
 
@@ -602,6 +603,7 @@ namespace HoistStatisticsTool.Dialogs
                 {
                     data.WriteToCSV(saveFileDialog.FileName);
                 } //if
+                saveFileDialog.Dispose();
             } // if
         } // btnSaveFileClick
 
@@ -656,6 +658,7 @@ namespace HoistStatisticsTool.Dialogs
             }
             catch (Exception ex)
             {
+                Cursor = DefaultCursor;
                 string errorMessage = LangResources.Print_FailMessage + Environment.NewLine + Environment.NewLine + ex.Message;
                 MessageBox.Show(this,
                                 errorMessage,
@@ -719,7 +722,10 @@ namespace HoistStatisticsTool.Dialogs
                 string description = printDescriptions.FirstOrDefault();
                 if (!string.IsNullOrEmpty(description))
                 {
-                    ev.Graphics.DrawString(description, Font, new SolidBrush(labelPartNumber.ForeColor), new PointF(0, printY));
+                    using (Brush brush = new SolidBrush(labelPartNumber.ForeColor))
+                    {
+                        ev.Graphics.DrawString(description, Font, brush, new PointF(0, printY));
+                    }
                     printY += Font.Height*2;
                 } // if
 
@@ -744,6 +750,7 @@ namespace HoistStatisticsTool.Dialogs
                 ev.Graphics.DrawImage(image, 0, printY, (int)hscale, (int)vscale);
                 printY += (int)vscale + 10;
                 printImages.RemoveAt(0);
+                image.Dispose();
                 printDescriptions.RemoveAt(0);
 
                 //More images to print?
