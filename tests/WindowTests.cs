@@ -83,12 +83,14 @@ public class WindowTests
         }
     }
 
-    static string CalibrationStepAfterConnect(params string[] state)
+    // The step shown once the connect worker has reported back, after a click on Confirm if asked,
+    // then the step list.
+    static string[] CalibrationAfterConnect(CalibrationData calibData, bool confirm, params string[] state)
     {
         using (new SimulatedHoist(state))
         {
             Hoist hoist = new Hoist();
-            using (CalibrationDialog dialog = new CalibrationDialog(hoist, new CalibrationData()))
+            using (CalibrationDialog dialog = new CalibrationDialog(hoist, calibData))
             {
                 Label step = Field<Label>(dialog, "labelCurrentStep");
                 DateTime end = DateTime.Now.AddSeconds(5);
@@ -96,8 +98,12 @@ public class WindowTests
                 {
                     Application.DoEvents();
                 }
+                if (confirm)
+                {
+                    Call(dialog, "btnConfirm_Click", null, EventArgs.Empty);
+                }
                 hoist.Disconnect();
-                return step.Text;
+                return new[] { step.Text }.Concat(Field<Control>(dialog, "layoutSteps").Controls.Cast<Control>().Select(c => c.Text)).ToArray();
             }
         }
     }
@@ -105,7 +111,18 @@ public class WindowTests
     [Fact]
     public void CalibrationLeavesConnectForLowerLiftOnlyWithTheSwlInRange()
     {
-        Assert.Equal("Lower Lift", CalibrationStepAfterConnect("SWL_TYPE 250"));
-        Assert.Equal("SWL Missing", CalibrationStepAfterConnect("MODEL_STRING_TYPE Ceiling Hoist 200"));
+        Assert.Equal("Lower Lift", CalibrationAfterConnect(new CalibrationData(), false, "SWL_TYPE 250")[0]);
+        Assert.Equal("SWL Missing", CalibrationAfterConnect(new CalibrationData(), false, "MODEL_STRING_TYPE Ceiling Hoist 200")[0]);
+    }
+
+    [Fact]
+    public void CalibrationMarksLowerLiftDoneWhenConfirmedAndWhenResumedWithinTheHour()
+    {
+        CalibrationData calibData = new CalibrationData();
+        string[] confirmed = CalibrationAfterConnect(calibData, true, "SWL_TYPE 250");
+        string[] resumed = CalibrationAfterConnect(calibData, false, "SWL_TYPE 250");
+
+        Assert.Equal(new[] { "Add First Weight", "1. Connect To Lift", "2. Lower Lift - Done", "3. Add First Weight" }, confirmed.Take(4));
+        Assert.Equal(confirmed, resumed);
     }
 }
