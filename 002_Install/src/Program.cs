@@ -84,8 +84,8 @@ namespace Install
                 string searchPID = string.Format("PID_{0}", ProductID);
                 var managementScope = new ManagementScope("root\\CIMV2");
                 var query = new SelectQuery("SELECT * FROM Win32_SerialPort");
-                var searcher = new ManagementObjectSearcher(managementScope, query);
-                var queryResults = searcher.Get();
+                using (var searcher = new ManagementObjectSearcher(managementScope, query))
+                using (var queryResults = searcher.Get())
                 foreach (var o in queryResults)
                 {
                     var mo = (ManagementObject)o;
@@ -122,11 +122,11 @@ namespace Install
                     byte byte1 = (byte)((componentInstaller.ExitCode >> 8) & 0xFF);
                     byte byte2 = (byte)((componentInstaller.ExitCode >> 16) & 0xFF);
                     byte byte3 = (byte)((componentInstaller.ExitCode >> 24) & 0xFF);
-                    // Treats the exit code as four bytes. Any bit in the top two bytes means
-                    // failure, and so does a zero low word. Success needs byte3 = byte2 = 0 and at
-                    // least one of byte0/byte1 nonzero; e.g. 0x00000100 passes, 0x80000001 and 0
-                    // fail.
-                    if(byte3 != 0 || byte2 != 0 || (byte0 + byte1) == 0)
+                    // Treats the exit code as four bytes. The 0x80 flag of the top byte (a package
+                    // could not be installed) means failure, and so do a nonzero byte2 and a zero
+                    // low word; the 0x40 flag (restart needed) does not. E.g. 0x00000100 and
+                    // 0x40000001 pass, 0x80000001 and 0 fail.
+                    if((byte3 & 0x80) != 0 || byte2 != 0 || (byte0 + byte1) == 0)
                     {
                         MessageBox.Show("Driver could not be installed.\n" + 
                                         "Check the DPInst logfile for details",

@@ -48,7 +48,14 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
 
@@ -65,7 +72,7 @@ namespace System.Management
         {
         }
 
-        public List<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
             Match query = Regex.Match(queryString, @"^\s*SELECT\s+\*\s+FROM\s+(\w+)\s*$", RegexOptions.IgnoreCase);
             if (!query.Success)
@@ -73,7 +80,7 @@ namespace System.Management
                 throw new ManagementException("Invalid query: " + queryString);
             }
 
-            List<ManagementObject> result = new List<ManagementObject>();
+            ManagementObjectCollection result = new ManagementObjectCollection();
             string file = Environment.GetEnvironmentVariable("WMI_INSTANCES");
             if (string.IsNullOrEmpty(file) || !File.Exists(file))
             {
@@ -100,6 +107,10 @@ namespace System.Management
                 result.Add(instance);
             }
             return result;
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
