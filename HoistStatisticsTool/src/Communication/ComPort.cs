@@ -53,13 +53,13 @@ namespace HoistStatisticsTool.Communication
         {
             switch (newByte)
             {
-                case 0x7D: // Escape
-                    escapedBytes.Add((byte)(MessageFramingConstants.EscapeByte));
+                case MessageFramingConstants.EscapeByte:
+                    escapedBytes.Add(MessageFramingConstants.EscapeByte);
                     escapedBytes.Add((byte)(newByte ^ 0x20));
                     break;
 
-                case 0x7E: // MessageFrameBoundaryByte 
-                    escapedBytes.Add((byte)MessageFramingConstants.EscapeByte);
+                case MessageFramingConstants.MessageFrameBoundaryByte:
+                    escapedBytes.Add(MessageFramingConstants.EscapeByte);
                     escapedBytes.Add((byte)(newByte ^ 0x20));
                     break;
 
@@ -79,7 +79,7 @@ namespace HoistStatisticsTool.Communication
                 throw new ArgumentOutOfRangeException("payload", ComPortResources.PayloadTooLong);
             }
 
-            escapedBytes.Add((byte)MessageFramingConstants.MessageFrameBoundaryByte);
+            escapedBytes.Add(MessageFramingConstants.MessageFrameBoundaryByte);
             ComPort.AddByteWithEscape(escapedBytes, sequenceNumber);
             ComPort.AddByteWithEscape(escapedBytes, (byte)payload.Length);
 
@@ -94,7 +94,7 @@ namespace HoistStatisticsTool.Communication
 
             ComPort.AddByteWithEscape(escapedBytes, (byte)(checksum & 0xFF));
             ComPort.AddByteWithEscape(escapedBytes, (byte)((checksum >> 8) & 0xFF));
-            escapedBytes.Add((byte)MessageFramingConstants.MessageFrameBoundaryByte);
+            escapedBytes.Add(MessageFramingConstants.MessageFrameBoundaryByte);
 
             return escapedBytes.ToArray();
         }
@@ -181,7 +181,7 @@ namespace HoistStatisticsTool.Communication
 
                     case IndexSeqNo:
                         // This state reads the length byte.
-                        length = (int)data;
+                        length = data;
                         ++state;
 
                         if (0 < length)
@@ -529,7 +529,7 @@ namespace HoistStatisticsTool.Communication
                         timestamp += communicationBytes[5 - byteIndex];
                     }
 
-                    entry = new LogEntry((double)timestamp, (LogTypeEnum)communicationBytes[6]);
+                    entry = new LogEntry(timestamp, (LogTypeEnum)communicationBytes[6]);
 
                     if (entry.Type == LogTypeEnum.ServiceSignature)
                     {
@@ -734,7 +734,7 @@ namespace HoistStatisticsTool.Communication
                 // The patterns match the USB VID and PID substrings of PNPDeviceID, which is
                 // compared in upper case. The ID strings must therefore be given in upper case
                 // too.
-                string PattenVID = string.Format("VID_{0}", VendorID);
+                string PatternVID = string.Format("VID_{0}", VendorID);
                 string PatternPID = string.Format("PID_{0}", ProductID);
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_SerialPort");
@@ -743,7 +743,7 @@ namespace HoistStatisticsTool.Communication
                 {
                     string deviceString = queryObj["PNPDeviceID"].ToString().ToUpper();
 
-                    if (deviceString.Contains(PattenVID) && deviceString.Contains(PatternPID))
+                    if (deviceString.Contains(PatternVID) && deviceString.Contains(PatternPID))
                     {
                         return queryObj["DeviceID"].ToString();
                     }
@@ -819,7 +819,7 @@ namespace HoistStatisticsTool.Communication
 
         private SerialPort comport = new SerialPort();
 
-        private const byte FrameBoundaryByte = (byte)MessageFramingConstants.MessageFrameBoundaryByte;
+        private const byte FrameBoundaryByte = MessageFramingConstants.MessageFrameBoundaryByte;
 
         private const byte SequenceNumberNotUsed = (byte)MessageSequenceNumber.SEQ_NO_NOT_USED;
 

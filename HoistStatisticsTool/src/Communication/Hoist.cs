@@ -63,7 +63,7 @@ namespace HoistStatisticsTool.Communication
                 case ConfigMessage.OVER_CURRENT_TYPE:
                 case ConfigMessage.OVER_TEMP_TYPE:
                     // The device sends these in tenths, so a raw 253 becomes 25.3.
-                    return new LiftDataItemDouble(((double)this.GetIntegerValue(item) / 10.0));
+                    return new LiftDataItemDouble(this.GetIntegerValue(item) / 10.0);
 
                 case ConfigMessage.SWL_TYPE:
                 case ConfigMessage.LOAD_40KG_CURRENT_TYPE:
@@ -158,14 +158,12 @@ namespace HoistStatisticsTool.Communication
             UsageEventTypeEnum eventType;
             LogEntry lastCharging = null;
             LogEntry lastSignature = null;
-            LogEntry ChargingOff = null;
             uint receivedCount = 0;
 
             // Add current time as "Charging Off"
             lastCharging = new LogEntry(currentHoistTime, LogTypeEnum.ChargingOff);
             // The current time stands in for a ChargingOff, so a charge that is still running when
             // the log is read is closed at the time of the read.
-            ChargingOff = lastCharging;
 
             // This restarts the cursor at the newest entry. The extra next-older request and
             // GetLogEntry's own request are sent before any reply is read, so the first entry
@@ -204,7 +202,7 @@ namespace HoistStatisticsTool.Communication
 
                     case LogTypeEnum.PTLeft:
                     case LogTypeEnum.PTRight:
-                        eventType = (UsageEventTypeEnum)((entry.Type == LogTypeEnum.PTRight) ? UsageEventTypeEnum.PTRight : UsageEventTypeEnum.PTLeft);
+                        eventType = (entry.Type == LogTypeEnum.PTRight) ? UsageEventTypeEnum.PTRight : UsageEventTypeEnum.PTLeft;
                         usageEvent = new UsageEvent(eventType, entry.TimeStamp);
                         usageEvent.Value = (double)entry.WordValue / 10;
                         // Bit 7 set clears the statistics flag. Otherwise the flag keeps whatever
@@ -218,10 +216,9 @@ namespace HoistStatisticsTool.Communication
                         break;
 
                     case LogTypeEnum.OverTemperature:
-                        eventType = (UsageEventTypeEnum)(
-                            (entry.ByteValue == 0)
+                        eventType = (entry.ByteValue == 0)
                             ? UsageEventTypeEnum.LiftOverTemperature
-                            : UsageEventTypeEnum.OverTemperatureCharge);
+                            : UsageEventTypeEnum.OverTemperatureCharge;
                         usageEvent = new UsageEvent(eventType, entry.TimeStamp);
                         usageEvent.Value = (double)entry.WordValue / 10; // Temperature
                         usageEvent.Note = "deg C";
@@ -229,10 +226,9 @@ namespace HoistStatisticsTool.Communication
                         break;
 
                     case LogTypeEnum.Overload:
-                        eventType = (UsageEventTypeEnum)(
-                            (entry.ByteValue == 0)
+                        eventType = (entry.ByteValue == 0)
                             ? UsageEventTypeEnum.LiftOverLoad
-                            : UsageEventTypeEnum.ChargeOverload);
+                            : UsageEventTypeEnum.ChargeOverload;
 
                         usageEvent = new UsageEvent(eventType, entry.TimeStamp);
                         usageEvent.Value = entry.WordValue; // Weight in KG
@@ -393,7 +389,7 @@ namespace HoistStatisticsTool.Communication
                 // Entries that only carry data for a later entry are skipped here, so a charge or
                 // service pair is not cut in half at the age limit.
                 if ((1 == cbLoad365Flag) && (entry.Type != LogTypeEnum.ChargingOff) && (entry.Type != LogTypeEnum.ServiceSignature) &&
-                    (ChargingOff.TimeStamp - entry.TimeStamp).TotalDays > 366)
+                    (currentHoistTime - entry.TimeStamp).TotalDays > 366)
                 {
                   return result;
                 }

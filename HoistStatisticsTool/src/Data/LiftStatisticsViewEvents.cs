@@ -181,7 +181,7 @@ namespace HoistStatisticsTool.Data
 
 
 			// Example: 90 days at weekly points gives 13 points; 365 days at 30 gives 12.
-			int pointCount = (int)Math.Round((double)daysInPeriod / (double)period);
+			int pointCount = (int)Math.Round((double)daysInPeriod / period);
 
 			double[] Data = new double[pointCount];
 			string[] Labels = new string[pointCount];
