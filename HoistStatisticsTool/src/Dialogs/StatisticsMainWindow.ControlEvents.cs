@@ -56,9 +56,7 @@ namespace HoistStatisticsTool.Dialogs {
 
               // reread data for updatig display
               if (data.UsageEvents.Count > 0) {
-                LiftData freshData;
-                freshData = new LiftDataConnected(hoist);
-                updateGui(freshData);
+                updateGui(new LiftDataConnected(hoist));
                 selectTab(3);
               } else {
                 selectTab(0);
@@ -121,9 +119,7 @@ namespace HoistStatisticsTool.Dialogs {
 
               if (hoist.IsConnected) {
                 if (data.UsageEvents.Count > 0) {
-                  LiftData freshData;
-                  freshData = new LiftDataConnected(hoist);
-                  updateGui(freshData);
+                  updateGui(new LiftDataConnected(hoist));
                   selectTab(1);
                 } else {
                   // With no usage events loaded there is nothing to refresh, so the full load path
@@ -271,9 +267,7 @@ namespace HoistStatisticsTool.Dialogs {
                 }
 
                 // Reread to revert to original text
-                LiftData freshData;
-                freshData = new LiftDataConnected(hoist);
-                updateGui(freshData);
+                updateGui(new LiftDataConnected(hoist));
               }
             } else {
               MessageBox.Show(this,
@@ -302,7 +296,7 @@ namespace HoistStatisticsTool.Dialogs {
     }
 
     private void btnServiceSetSnr_Click(object sender, EventArgs e) {
-      var hasError = true;
+      var allWritten = true;
 
       try {
         Cursor = Cursors.WaitCursor;
@@ -311,12 +305,9 @@ namespace HoistStatisticsTool.Dialogs {
         }
 
         if (hoist.IsConnected) {
-          hasError &= hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, entryServiceSerialNumber.Text);
+          allWritten &= hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, entryServiceSerialNumber.Text);
 
-
-          // hasError starts true and is ANDed with each write result, so it really means "all
-          // writes succeeded"; a false here means the write failed.
-          if (!hasError) {
+          if (!allWritten) {
               var errorMessage = UserInterfaceResources.Communication_FailedGeneralText
                                   + Environment.NewLine + Environment.NewLine
                                   + "Failed to set one or more values";
@@ -452,30 +443,30 @@ namespace HoistStatisticsTool.Dialogs {
         }
 
         if (hoist.IsConnected) {
-          bool hasError = true;
+          bool allWritten = true;
           var selectedProd = entryTypeSelection.SelectedItem as ProductionData;
           // A HoistType of 0 is treated as an invalid product selection, so nothing is written to
           // the hoist for it.
           if((selectedProd != null) && ((selectedProd.HoistType != 0))) {
-            hasError &= hoist.SetStringValue(ConfigMessage.MODEL_STRING_TYPE, selectedProd.ProductName);
-            hasError &= hoist.SetStringValue(ConfigMessage.ARTICLE_NUMBER_TYPE, selectedProd.PartNumber);
-            hasError &= hoist.SetIntegerValue(ConfigMessage.SWL_TYPE, (uint)selectedProd.SafeWorkingLoad);
+            allWritten &= hoist.SetStringValue(ConfigMessage.MODEL_STRING_TYPE, selectedProd.ProductName);
+            allWritten &= hoist.SetStringValue(ConfigMessage.ARTICLE_NUMBER_TYPE, selectedProd.PartNumber);
+            allWritten &= hoist.SetIntegerValue(ConfigMessage.SWL_TYPE, selectedProd.SafeWorkingLoad);
             if (selectedProd.HoistType != 0) {
-              hasError &= hoist.SetIntegerValue(ConfigMessage.HOIST_TYPE, (uint)selectedProd.HoistType);
+              allWritten &= hoist.SetIntegerValue(ConfigMessage.HOIST_TYPE, selectedProd.HoistType);
             }
             // Only the date part of the picker is written, so any time of day is dropped.
-            hasError &= hoist.SetDateValue(ConfigMessage.PRODUCTION_DATE_TYPE, entryProductionDate.Value.Date);
-            hasError &= hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, entrySerialNumber.Text);
-            hasError &= hoist.SetIntegerValue(ConfigMessage.HAS_PT_TYPE, (uint)(selectedProd.HasPT ? 1 : 0));
-            hasError &= hoist.SetIntegerValue(ConfigMessage.HAS_IN_RAIL_CHARGING_TYPE, (uint)(selectedProd.HasIRC ? 1 : 0));
+            allWritten &= hoist.SetDateValue(ConfigMessage.PRODUCTION_DATE_TYPE, entryProductionDate.Value.Date);
+            allWritten &= hoist.SetStringValue(ConfigMessage.SERIAL_STRING_TYPE, entrySerialNumber.Text);
+            allWritten &= hoist.SetIntegerValue(ConfigMessage.HAS_PT_TYPE, (uint)(selectedProd.HasPT ? 1 : 0));
+            allWritten &= hoist.SetIntegerValue(ConfigMessage.HAS_IN_RAIL_CHARGING_TYPE, (uint)(selectedProd.HasIRC ? 1 : 0));
             // Over-current and SWL-current limits are always written as 160, whatever product is
             // selected.
-            hasError &= hoist.SetIntegerValue(ConfigMessage.OVER_CURRENT_TYPE, 160);
-            hasError &= hoist.SetIntegerValue(ConfigMessage.LOAD_SWL_CURRENT_TYPE, 160);
+            allWritten &= hoist.SetIntegerValue(ConfigMessage.OVER_CURRENT_TYPE, 160);
+            allWritten &= hoist.SetIntegerValue(ConfigMessage.LOAD_SWL_CURRENT_TYPE, 160);
 
-            // hasError is true only while every write reported success, so a single failed write
+            // allWritten is true only while every write reported success, so a single failed write
             // lands here and stops before any further step.
-            if (!hasError) {
+            if (!allWritten) {
               var errorMessage = UserInterfaceResources.Communication_FailedGeneralText
                                   + Environment.NewLine + Environment.NewLine
                                   + "Failed to set one or more values";
@@ -630,7 +621,7 @@ namespace HoistStatisticsTool.Dialogs {
     #region Gui Update Logic
 
     /// <summary>
-    ///   Update the Gui with values from Lfit Data.
+    ///   Update the Gui with values from Lift Data.
     /// </summary>
     /// <param name="data"></param>
     private void updateGui(LiftData data) {
