@@ -255,22 +255,22 @@ namespace HoistStatisticsTool.Data
                 textWriter.WriteLine(String.Join(TextFileSeperator.ToString(), new Object[] {
                     "Value Type", "Value"} ));
 
-                string values1 = String.Join(TextFileSeperator.ToString(), new Object[] {
+                string counterLineFormat = String.Join(TextFileSeperator.ToString(), new Object[] {
                     "{0}", "{1}"} );
 
                 // for all enum values that have a value
-                foreach (DataItemTypeEnum debugEnum in Enum.GetValues(typeof(DataItemTypeEnum)))
+                foreach (DataItemTypeEnum itemType in Enum.GetValues(typeof(DataItemTypeEnum)))
                 {
-                    if (this.HasValue(debugEnum))
+                    if (this.HasValue(itemType))
                     {
-                        LiftDataItem item = this.GetValue(debugEnum);
+                        LiftDataItem item = this.GetValue(itemType);
                         if (!(item is LiftDataItemNotAvailable))
                         {
-                            string line = String.Format(CultureInfo.InvariantCulture, values1, debugEnum, item.GetStringForFile());
+                            string line = String.Format(CultureInfo.InvariantCulture, counterLineFormat, itemType, item.GetStringForFile());
 
                             // add help text
                             string additional = "";
-                            switch (debugEnum)
+                            switch (itemType)
                             {
                                 case DataItemTypeEnum.LIFT_COUNT:
                                     additional = "\t(weight>~40kg,lift>2sek)";
@@ -295,13 +295,13 @@ namespace HoistStatisticsTool.Data
                 textWriter.WriteLine(String.Join(TextFileSeperator.ToString(), new Object[] {
                     "Event Type", "Date", "Duration", "Value", "Counted", "Note"} ));
 
-                string values = String.Join(TextFileSeperator.ToString(), new Object[] {
+                string eventLineFormat = String.Join(TextFileSeperator.ToString(), new Object[] {
                     "{0}", "{1}", "{2}", "{3}", "{4}", "{5}"} );
 
                 // write all data lines
                 foreach (UsageEvent evt in this.UsageEvents)
                 {
-                    string line = String.Format( CultureInfo.InvariantCulture, values, evt.Type, evt.Date, evt.Duration, evt.Value, evt.isCountedOnLiftStatistics, evt.Note );
+                    string line = String.Format( CultureInfo.InvariantCulture, eventLineFormat, evt.Type, evt.Date, evt.Duration, evt.Value, evt.isCountedOnLiftStatistics, evt.Note );
 
                     string additional = "";
                     switch (evt.Type)
