@@ -48,9 +48,9 @@ namespace HoistStatisticsTool.Data
         protected override LiftDataItem GetLiftTime()
         {
             // Sums Duration of counted LiftUp events in the period; an empty sequence gives 0.
-            var totalTick = usageEvents.Where(evnt => evnt.Date >= startDate && evnt.Type == UsageEventTypeEnum.LiftUp && evnt.isCountedOnLiftStatistics).Select(evnt => evnt.Duration).Sum();
+            var totalLiftTime = usageEvents.Where(evnt => evnt.Date >= startDate && evnt.Type == UsageEventTypeEnum.LiftUp && evnt.isCountedOnLiftStatistics).Select(evnt => evnt.Duration).Sum();
 
-            return new LiftDataItemDouble(totalTick);
+            return new LiftDataItemDouble(totalLiftTime);
         }
 
         protected override LiftDataItem GetLiftOverheat()
@@ -66,9 +66,9 @@ namespace HoistStatisticsTool.Data
         protected override LiftDataItem GetPTMoveDistance()
         {
             // Negative Value entries are skipped so they cannot reduce the total distance.
-            var totalMilliMeter = usageEvents.Where(evnt => 0.0 <= evnt.Value && evnt.Date >= startDate && (evnt.Type == UsageEventTypeEnum.PTLeft || evnt.Type == UsageEventTypeEnum.PTRight)).Select(evnt => evnt.Value).Sum();
+            var totalDistance = usageEvents.Where(evnt => 0.0 <= evnt.Value && evnt.Date >= startDate && (evnt.Type == UsageEventTypeEnum.PTLeft || evnt.Type == UsageEventTypeEnum.PTRight)).Select(evnt => evnt.Value).Sum();
 
-            return new LiftDataItemDouble(totalMilliMeter);
+            return new LiftDataItemDouble(totalDistance);
         }
 
         protected override LiftDataItem GetPTOverheat()

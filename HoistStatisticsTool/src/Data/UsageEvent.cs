@@ -59,7 +59,7 @@ namespace HoistStatisticsTool.Data
 
 			// If parameter cannot be cast to UsageEvent return false.
 			UsageEvent p = obj as UsageEvent;
-			if ((object)p == null)
+			if (p == null)
 			{
 				return false;
 			}
